@@ -1,0 +1,113 @@
+using System;
+
+namespace Citrus.Core
+{
+    public class Wrap<ItemType>
+    {
+        public delegate void ValueUpdateEventHandler(object sender, ValueUpdateEventArgs<ItemType> e);
+        public event ValueUpdateEventHandler ValueUpdated;
+        public event ValueUpdateEventHandler ValueUpdating;
+
+        ItemType _value;
+        public ItemType Value
+        {
+            get { return _value; }
+            // The equality test runs twice, before and after ValueUpdating, so an unchanged value
+            // raises no events; a null old value always counts as a change, even when the new one
+            // is null too.
+            set { ItemType oldValue = _value, newValue = value;
+                bool equal = (!(oldValue == null) && oldValue.Equals(newValue));
+                if (equal) return;
+                // Handlers receive the old and new value but cannot cancel or alter the assignment
+                // through these arguments.
+                this.OnValueUpdating(new ValueUpdateEventArgs<ItemType>(oldValue, newValue));
+                equal = (!(oldValue == null) && oldValue.Equals(newValue));
+                if (equal) return;
+                _value = newValue;
+                this.OnValueUpdated(new ValueUpdateEventArgs<ItemType>(oldValue, newValue));
+            }
+        }
+
+        public Wrap(params object[] args)
+        {
+            // With no arguments the value stays default; otherwise ItemType needs a public
+            // constructor matching the arguments.
+            if (args.Length > 0)
+                this.Value = (ItemType)Activator.CreateInstance(typeof(ItemType), args);
+        }
+
+        public Wrap(ItemType t) { this.Value = t; }
+
+        private Wrap()
+        {
+            this._value = default(ItemType);
+        }
+
+        void OnValueUpdating(ValueUpdateEventArgs<ItemType> e)
+        {
+            if (ValueUpdating != null)
+            {
+                ValueUpdating(this, e);
+            }
+        }
+
+        void OnValueUpdated(ValueUpdateEventArgs<ItemType> e)
+        {
+            if(ValueUpdated != null)
+            {
+                ValueUpdated(this, e);
+            }
+        }
+
+        /// <summary>
+        /// Hides object.GetType, so callers see the wrapped type only when the static type is Wrap.
+        /// </summary>
+        public new Type GetType()
+        {
+            return typeof(ItemType);
+        }
+
+        public override string ToString()
+        {
+            if (this.Value == null)
+                return null;
+            return this.Value.ToString();
+        }
+
+        public override bool Equals(object obj)
+        {
+            // Throws when Value is null, and compares the inner value, so a Wrap never equals
+            // another Wrap holding the same value.
+            return this.Value.Equals(obj);
+        }
+
+        public override int GetHashCode()
+        {
+            // Hashes by reference while Equals compares values, so hash-based collections will not
+            // match equal wrappers.
+            return base.GetHashCode();
+        }
+
+        public static bool operator ==(Wrap<ItemType> T, ItemType t)
+        {
+            if (((object)T == null && t == null) || ((object)T != null && T.Value == null && t == null))
+                return true;
+            if ((((object)T == null || T.Value == null) && t != null) || (((object)T != null || T.Value != null) && t == null))
+                return false;
+            return T.Value.Equals(t);
+        }
+
+        public static bool operator !=(Wrap<ItemType> T, ItemType t)
+        {
+            return !(T == t);
+        }
+
+        /// <summary>
+        /// A null Wrap throws here instead of yielding default.
+        /// </summary>
+        public static implicit operator ItemType(Wrap<ItemType> t)
+        {
+            return t._value;
+        }
+    }
+}
