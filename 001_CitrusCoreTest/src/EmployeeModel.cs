@@ -2,7 +2,7 @@ namespace Citrus.Core.Test
 {
     public class EmployeeModel : ModelObject
     {
-        private Wrap<string> _name;
+        private Wrap<string> _name = new Wrap<string>();
 
         public string Name
         {
@@ -12,11 +12,8 @@ namespace Citrus.Core.Test
 
         public EmployeeModel(DomainObject container) : base (container)
         {
-            // The wrapper is created before subscribing, so Name is usable immediately after
-            // construction.
-            _name = new Wrap<string>();
-            // Wires name changes to the container, so setting Name through the property notifies
-            // the containing object.
+            // The wrapper is created with the field, so the base constructor can load Name into it;
+            // only changes made after that load notify the containing object.
             _name.ValueUpdated += NotifyContainer;
         }
     }

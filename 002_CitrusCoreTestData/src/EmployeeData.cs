@@ -1,7 +1,6 @@
 namespace Citrus.Core.Test.Data
 {
     using System;
-    using Citrus.Core.Test.Model;
 
     public static class EmployeeData
     {

@@ -1,6 +1,5 @@
 using System;
 using Citrus.Core;
-using Citrus.Core.Test.Domain;
 
 namespace Citrus.Core.Test {
   class Program {

@@ -3,7 +3,7 @@ using System;
 namespace Citrus.Core
 {
     /// <summary>
-    /// Both items are settable, though Wrap reads neither back after raising an event.
+    /// Both items are settable; Wrap reads NewItem back after raising ValueUpdating.
     /// </summary>
     public class ValueUpdateEventArgs<Item> : EventArgs
     {

@@ -13,15 +13,16 @@ namespace Citrus.Core
         {
             get { return _value; }
             // The equality test runs twice, before and after ValueUpdating, so an unchanged value
-            // raises no events; a null old value always counts as a change, even when the new one
-            // is null too.
+            // raises no events, null over null included.
             set { ItemType oldValue = _value, newValue = value;
-                bool equal = (!(oldValue == null) && oldValue.Equals(newValue));
+                bool equal = object.Equals(oldValue, newValue);
                 if (equal) return;
-                // Handlers receive the old and new value but cannot cancel or alter the assignment
-                // through these arguments.
-                this.OnValueUpdating(new ValueUpdateEventArgs<ItemType>(oldValue, newValue));
-                equal = (!(oldValue == null) && oldValue.Equals(newValue));
+                // Handlers receive the old and new value; setting NewItem alters the assignment, and
+                // setting it back to the old value cancels it.
+                ValueUpdateEventArgs<ItemType> updating = new ValueUpdateEventArgs<ItemType>(oldValue, newValue);
+                this.OnValueUpdating(updating);
+                newValue = updating.NewItem;
+                equal = object.Equals(oldValue, newValue);
                 if (equal) return;
                 _value = newValue;
                 this.OnValueUpdated(new ValueUpdateEventArgs<ItemType>(oldValue, newValue));
@@ -76,16 +77,15 @@ namespace Citrus.Core
 
         public override bool Equals(object obj)
         {
-            // Throws when Value is null, and compares the inner value, so a Wrap never equals
-            // another Wrap holding the same value.
-            return this.Value.Equals(obj);
+            // Compares the inner value, with another Wrap's inner value when obj is a Wrap.
+            Wrap<ItemType> other = obj as Wrap<ItemType>;
+            return object.Equals(this.Value, (object)other == null ? obj : other.Value);
         }
 
         public override int GetHashCode()
         {
-            // Hashes by reference while Equals compares values, so hash-based collections will not
-            // match equal wrappers.
-            return base.GetHashCode();
+            // Hashes the value, as Equals compares it.
+            return this.Value == null ? 0 : this.Value.GetHashCode();
         }
 
         public static bool operator ==(Wrap<ItemType> T, ItemType t)
@@ -103,11 +103,11 @@ namespace Citrus.Core
         }
 
         /// <summary>
-        /// A null Wrap throws here instead of yielding default.
+        /// A null Wrap yields default, as == treats it as a null value.
         /// </summary>
         public static implicit operator ItemType(Wrap<ItemType> t)
         {
-            return t._value;
+            return (object)t == null ? default(ItemType) : t._value;
         }
     }
 }

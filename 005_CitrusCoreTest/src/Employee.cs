@@ -5,6 +5,8 @@ namespace Citrus.Core.Test
 {
     public partial class Employee : DomainObject, IDomainObject
     {
+        private EmployeeModel _details;
+
         // Properties
         public EmployeeModel Details
         {

@@ -3,8 +3,17 @@ using System.Collections.Generic;
 
 namespace Citrus.Core.Test
 {
-    public partial class Organisation : DomainObject
+    public partial class Organisation : DomainObject, IDomainObject
     {
+        private List<Employee> _employees;
+
+        // Properties
+        public List<Employee> Employees
+        {
+            get { return this._employees; }
+            set { this._employees = value; }
+        }
+
         // constructors
         public Organisation() : base (DomainObjectState.Persisted)
         {
