@@ -12,7 +12,7 @@ namespace Citrus.Core.Test.Data
         public static void Load(ModelObject Details, NameValueSet DataFields)
         {
             Console.WriteLine("Load an employee of the name: " + DataFields["Name"]);
-            ((EmployeeModel)(object)Details).Name = DataFields["Name"] as string;
+            ((EmployeeModel)Details).Name = DataFields["Name"] as string;
         }
 
         public static void Update(EmployeeModel Details)
