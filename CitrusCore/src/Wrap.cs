@@ -15,15 +15,13 @@ namespace Citrus.Core
             // The equality test runs twice, before and after ValueUpdating, so an unchanged value
             // raises no events, null over null included.
             set { ItemType oldValue = _value, newValue = value;
-                bool equal = object.Equals(oldValue, newValue);
-                if (equal) return;
+                if (object.Equals(oldValue, newValue)) return;
                 // Handlers receive the old and new value; setting NewItem alters the assignment, and
                 // setting it back to the old value cancels it.
                 ValueUpdateEventArgs<ItemType> updating = new ValueUpdateEventArgs<ItemType>(oldValue, newValue);
                 this.OnValueUpdating(updating);
                 newValue = updating.NewItem;
-                equal = object.Equals(oldValue, newValue);
-                if (equal) return;
+                if (object.Equals(oldValue, newValue)) return;
                 _value = newValue;
                 this.OnValueUpdated(new ValueUpdateEventArgs<ItemType>(oldValue, newValue));
             }
